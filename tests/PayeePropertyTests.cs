@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using AutoMapper;
 using Xunit;
@@ -61,8 +62,9 @@ namespace zaldeVan.Tests
         {
             using (cysalinPayeePropertyRepository repository = NewRepository())
             {
-                Assert.Equivalent(new[] { new cysalinPayeeProperty { cysalinPayeePropertyNo = "P3" }, new cysalinPayeeProperty { cysalinPayeePropertyNo = "P2" } },
-                    repository.SelectAny("cysalinPayeePropertyNo", "A.StopFlag = '1'", "A.cysalinPayeePropertyNo DESC"), true);
+                List<cysalinPayeeProperty> rows = repository.SelectAny("cysalinPayeePropertyNo", "A.StopFlag = '1'", "A.cysalinPayeePropertyNo DESC");
+                Assert.Equal(new[] { "P3", "P2" }, rows.Select(p => p.cysalinPayeePropertyNo));
+                Assert.All(rows, p => Assert.Null(p.cysalinPayeePropertyName));
             }
         }
 
