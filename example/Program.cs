@@ -3,6 +3,7 @@ using System.Data.Common;
 using System.IO;
 using System.Linq;
 using AutoMapper;
+using Core.Database;
 using SqlServer;
 using zaldeVan.DAT;
 using zaldeVan.Domain;
@@ -49,10 +50,8 @@ namespace zaldeVan.Example
             String connectionString = "Data Source=" + Path.Combine(Path.GetTempPath(), "zaldeVan-" + Guid.NewGuid().ToString("N") + ".db") + ";Pooling=False";
             Environment.SetEnvironmentVariable("zaldeVanConnectionString", connectionString);
             Environment.SetEnvironmentVariable("zaldeVanProviderName", pProviderName);
-            using (DbConnection connection = SqlServerStandIn.Instance.CreateConnection())
+            using (DbConnection connection = DbConnectionOpener.Open(connectionString, pProviderName))
             {
-                connection.ConnectionString = connectionString;
-                connection.Open();
                 DbCommand command = connection.CreateCommand();
                 command.CommandText = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "sql", "cysalinPayeeProperty.sql"));
                 command.ExecuteNonQuery();
