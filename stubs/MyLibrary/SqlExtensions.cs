@@ -9,25 +9,25 @@ namespace MyLibrary
     {
         public static String SelectExtension(this String pSql, String pSELECT, String pWHERE, String pORDER)
         {
-            pSql = ReplaceFirst(pSql, @"\*(?=\s+FROM\b)", pSELECT);
-            pSql = ReplaceFirst(pSql, @"(?<=\bWHERE 1 = 1)", String.IsNullOrEmpty(pWHERE) ? null : "\n    AND (" + pWHERE + ")");
-            return ReplaceFirst(pSql, @"(?<=\bORDER BY\b)[^\n]*", " " + pORDER);
+            pSql = Splice(pSql, @"\*(?=\s+FROM\b)", pSELECT, "{0}");
+            pSql = Splice(pSql, @"(?<=\bWHERE 1 = 1)", pWHERE, "\n    AND ({0})");
+            return Splice(pSql, @"(?<=\bORDER BY\b)[^\n]*", pORDER, " {0}");
         }
 
         public static String DeleteSqlExtension(this String pSql, String pWHERE)
         {
-            return String.IsNullOrEmpty(pWHERE) ? pSql : pSql + "    AND (" + pWHERE + ")\n";
+            return Splice(pSql, @"\z", pWHERE, "    AND ({0})\n");
         }
 
         public static String UpdateSqlExtension(this String pSql, String pSET, String pWHERE)
         {
-            return ReplaceFirst(pSql, @"(?<=\bSET\b)[\s\S]*?(?=\bFROM\b)", " " + pSET + "\n    ").DeleteSqlExtension(pWHERE);
+            return Splice(pSql, @"(?<=\bSET\b)[\s\S]*?(?=\bFROM\b)", pSET, " {0}\n    ").DeleteSqlExtension(pWHERE);
         }
 
-        // pValue is blank when the caller's argument was null or empty; the statement then stays as it is.
-        private static String ReplaceFirst(String pSql, String pPattern, String pValue)
+        // Replaces the first match of pPattern with pArgument put into pFormat; a null or empty pArgument leaves the statement as it is.
+        private static String Splice(String pSql, String pPattern, String pArgument, String pFormat)
         {
-            return String.IsNullOrWhiteSpace(pValue) ? pSql : new Regex(pPattern).Replace(pSql, m => pValue, 1);
+            return String.IsNullOrEmpty(pArgument) ? pSql : new Regex(pPattern).Replace(pSql, m => String.Format(pFormat, pArgument), 1);
         }
     }
 }
