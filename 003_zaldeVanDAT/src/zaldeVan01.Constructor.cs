@@ -1,7 +1,7 @@
 namespace zaldeVan.DAT
 {
     /// <summary>
-    /// 单表数据访问的逻辑类_java
+    /// 单表数据访问的逻辑类
     /// </summary>
     public partial class zaldeVan01
     {
